@@ -54,8 +54,8 @@ public class Config : MonoBehaviour {
 	}
 
 	public void IncreaseSpeed(){
-		// Fast speed is 2.7x. The label shows the speed the button will switch to.
-		Time.timeScale = 2.7f;
+		// Fast speed is 2x. The label shows the speed the button will switch to.
+		Time.timeScale = 2f;
 		speedText.text = "1X";
 		isDobleSpeed = true;
 	}

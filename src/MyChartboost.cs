@@ -1,0 +1,5 @@
+public static class MyChartboost {
+	public static void showRewardedVideo(){
+		Chartboost.showRewardedVideo();
+	}
+}
