@@ -37,6 +37,7 @@ public class MyAdmobScript : MonoBehaviour {
 	internal static void RequestInterstial()
 	{
 		print ("Load Admob Interstial");
+		if (interstitial != null) interstitial.Destroy();
 		// Create an interstitial.
 		interstitial = new InterstitialAd(interstialID); 
 		// Create an empty ad request.

@@ -30,11 +30,13 @@ namespace GoogleMobileAds.Api {
 
 	public class InterstitialAd {
 		bool loaded;
+		public bool isDestroyed;
 
 		public InterstitialAd(string adUnitId){}
 		public void LoadAd(AdRequest request){ loaded = true; }
 		public bool IsLoaded(){ return loaded; }
 		public void Show(){ loaded = false; }
+		public void Destroy(){ isDestroyed = true; }
 	}
 
 	public class RewardBasedVideoAd {

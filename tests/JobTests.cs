@@ -36,6 +36,7 @@ public class JobTests {
 		Assert.True(Master.isHardMode);
 		Assert.Equal(2, Master.Tutorial.currentStep);
 		Assert.False(interstitial.IsLoaded());
+		Assert.True(interstitial.isDestroyed);
 		Assert.Equal(5, Master.LevelData.currentLevel);
 		Assert.Equal("Play", Application.loadedLevelName);
 		config.OpenEasy();
