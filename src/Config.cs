@@ -78,7 +78,7 @@ public class Config : MonoBehaviour {
 	public void OpenSelectedPanel(int LevelIndex)
 	{
 		Master.PlaySoundButtonClick ();
-		// Kept so PLay loads this level once a difficulty is picked.
+		// Kept so Play loads this level once a difficulty is picked.
 		this.levelIndex = LevelIndex;
 		
 		Master.UI.ShowDialog ("LevelSelected", 0.5f, null, null, null, DialogController.ShowDialogType.FromTop, true);
@@ -89,16 +89,16 @@ public class Config : MonoBehaviour {
 	{
 		Debug.Log ("check");
 		Master.isHardMode = false;
-		PLay ();
+		Play ();
 	}
 
 	public void OpenHard()
 	{
 		Master.isHardMode = true;
-		PLay ();
+		Play ();
 	}
 
-	private void PLay()
+	private void Play()
 	{
 		Debug.Log ("play");
 		if (Master.Stats.Energy > 0)
